@@ -101,8 +101,7 @@ namespace BLL
                     answer[1] = i;
                     return answer;
                 }
-                // Compared as strings, so "03" and "3" do not count as equal here.
-                if (cli_num[0] == root_num[0])  // 层数相差大于等于2，排除
+                if (int.Parse(cli_num[0]) == int.Parse(root_num[0]))  // 层数相差大于等于2，排除
                 {
                     answer[0] = 0;
                     answer[1] = i;

@@ -35,6 +35,12 @@ namespace BLL.Tests
             Assert.Equal(new[] { 2, 0 }, c.F_Numcompare(1, new[] { "Appendix" }, "3 X"));
         }
 
+        [Fact]
+        public void F_Numcompare_DuplicateWrittenOtherwise()
+        {
+            Assert.Equal(new[] { 0, 1 }, c.F_Numcompare(4, roots, "04 Lead"));
+        }
+
         [Theory]
         [InlineData(0, 2, "3.2 X", 1, 0)]
         [InlineData(3, 2, "3.0 X", 1, 0)]
