@@ -23,14 +23,16 @@ namespace BLL
             string[] cli_num = rx.Split(c.Trim());//当前系节点编号
             int error_num = 0;//当前节点与根节点编号不为数字个数
             int i = 0;
-            // Counts reference entries whose first token is not an integer; b needs at least m
-            // entries.
+            string[] roots = new string[m];//编号为数字的根节点
+            // Counts reference entries whose first token is not an integer and keeps the others in
+            // order in roots; b needs at least m entries.
             while (i <m)
             {
                 string[] root_num = rx.Split(b[i].Trim());//根节点编号
                 try
                 {
                     int compare_num = int.Parse(root_num[0].Trim());
+                    roots[i - error_num] = b[i];
                 }
                 catch (Exception)
                 {
@@ -81,15 +83,15 @@ namespace BLL
 
             string[] temp_third=null;
             i = 0;
-            // Only the first m - error_num entries are scanned.
+            // Only the m - error_num numbered entries are scanned.
             while (i < m-error_num)
             {
-                string[] root_num = rx.Split(b[i].Trim());//根节点编号
+                string[] root_num = rx.Split(roots[i].Trim());//根节点编号
                 try
                 {
-                    // On the last entry b[i + 1] is out of range; the exception is swallowed and
-                    // temp_third keeps its previous value.
-                    temp_third = rx.Split(b[i + 1].Trim());//根节点+2编号
+                    // On the last entry roots[i + 1] is empty or out of range; the exception is
+                    // swallowed and temp_third keeps its previous value.
+                    temp_third = rx.Split(roots[i + 1].Trim());//根节点+2编号
                 }
                 catch (Exception)
                 {

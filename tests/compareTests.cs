@@ -36,6 +36,12 @@ namespace BLL.Tests
         }
 
         [Fact]
+        public void F_Numcompare_UnnumberedRootFirst()
+        {
+            Assert.Equal(new[] { 1, 0 }, c.F_Numcompare(3, new[] { "Appendix", "2 Design", "4 Results" }, "3 X"));
+        }
+
+        [Fact]
         public void F_Numcompare_DuplicateWrittenOtherwise()
         {
             Assert.Equal(new[] { 0, 1 }, c.F_Numcompare(4, roots, "04 Lead"));
