@@ -169,11 +169,8 @@ namespace BLL
         }
         public bool Par_Numcompare(string a, string b, int i)//跟节点编号与系部段落编号比较
         {
-            string a1 = a;
-            string b1 = b;
-            int i1 = i;
             // "3.1 X" against "2.3.1 Y" with i=2 compares "3.1" with "3.1", so true.
-            if (Par_Num(a1) == Chi_Num(b1, i1))
+            if (Par_Num(a) == Chi_Num(b, i))
             {
                 return true;
             }
@@ -193,13 +190,8 @@ namespace BLL
                 answer[1] = 0;
                 return answer;
             }
-            string[] a1 = a;
-            int m1 = m;
-            int n1 = n;
-            string b1 = b;
-            int[] root_num = new int[m];
-            root_num = Chi_Num(a1, m1, n1);
-            int cli_num = int.Parse(Chi_Num(b1, n1));
+            int[] root_num = Chi_Num(a, m, n);
+            int cli_num = int.Parse(Chi_Num(b, n));
 
             int i = 0;
             while (i < m)
