@@ -240,10 +240,8 @@ namespace BLL
         }
         public string Chang_cli(string fa, string cli, int i)//专用，主要用于节点编号转换
         {
-            string mid = "";
             // fa "4 Intro", cli "3.1.1", i=1 gives "4.1.1".
-            mid = Par_Num(fa) + "." + Chi_text(cli, i);
-            return mid;
+            return Par_Num(fa) + "." + Chi_text(cli, i);
         }
     }
 
